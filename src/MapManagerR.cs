@@ -119,6 +119,9 @@ public class MapManagerR
 
 	public void CreateMap ()
 	{
+		// Tagged so that ClearAllMaps finds it.
+		GameObject map = Object.Instantiate (GetCurMap ().getPref ());
+		map.tag = "MAP";
 	}
 
 	//clear all maps
