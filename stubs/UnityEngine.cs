@@ -89,18 +89,12 @@ namespace UnityEngine
 
 	public class Transform : Component
 	{
-		private Transform parentTransform;
 		private List<Transform> children = new List<Transform>();
 
+		// Only set here, each child once.
 		public Transform parent
 		{
-			get { return parentTransform; }
-			set
-			{
-				parentTransform?.children.Remove(this);
-				parentTransform = value;
-				value?.children.Add(this);
-			}
+			set { value.children.Add(this); }
 		}
 
 		public Transform FindChild(string name)
