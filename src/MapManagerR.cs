@@ -72,16 +72,16 @@ public class MapManagerR
 		mapIceBrick.posPlayerAtUp = this.map1atup;
 		maps.Add (mapIceBrick);
 
-		MapR mapJungle = new MapR ();
-		mapJungle.setName ("Desert");  
-		mapJungle.setIndex (1);
-		mapJungle.setPrice (20000);
-		mapJungle.setSpriteName ("map2");  
-		mapJungle.playerPosCount = 5;
-		mapJungle.setActive (true);
-		mapJungle.posPlayerAtUp = this.map2atup;
-		mapJungle.initMap ();
-		maps.Add (mapJungle);
+		MapR mapDesert = new MapR ();
+		mapDesert.setName ("Desert");  
+		mapDesert.setIndex (1);
+		mapDesert.setPrice (20000);
+		mapDesert.setSpriteName ("map2");  
+		mapDesert.playerPosCount = 5;
+		mapDesert.setActive (true);
+		mapDesert.posPlayerAtUp = this.map2atup;
+		mapDesert.initMap ();
+		maps.Add (mapDesert);
 
 		MapR mapCity = new MapR ();
 		mapCity.setName ("City");  
