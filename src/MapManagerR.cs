@@ -8,7 +8,7 @@ public class MapManagerR
 	public MapR curUnlockMap = null;
 	public ArrayList maps = new ArrayList ();
 
-	private int curMapIndex1 = 3;
+	private int curMapIndexValue = 3;
 
 	public MapManagerR ()
 	{
@@ -20,10 +20,10 @@ public class MapManagerR
 	//set-get for curMapIndex
 	public int curMapIndex {
 		get {
-			return curMapIndex1;
+			return curMapIndexValue;
 		}
 		set {
-			this.curMapIndex1 = value;
+			this.curMapIndexValue = value;
 		}
 	}
 
