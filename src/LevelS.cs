@@ -95,9 +95,8 @@ public class LevelS : MonoBehaviour
             // Buttons are numbered 1..levelCount on each page. For example, "Level3" on page 1
             // with 8 per page gives level 11.
             int curLevel = int.Parse (BtnClick.btnname.Replace ("Level", string.Empty)) + levelCount * curPage;
-            int canSelectLevel = 1;
             // curMapIndex is 1 or 2, and the mode manager takes it as 0-based.
-            canSelectLevel = GameR.modeManager.getSniperModeLevel(GameR.mapManager.curMapIndex - 1);
+            int canSelectLevel = GameR.modeManager.getSniperModeLevel(GameR.mapManager.curMapIndex - 1);
 
 			Debug.Log ("selectedLevel:" + curLevel);
 
